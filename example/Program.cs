@@ -29,22 +29,17 @@ public static class Program {
 
     // Runs one command, then the frames that follow it: one, or as many as `wait` asks for.
     public static void Command(string line) {
-        string verb = line.Split(' ')[0], rest = line.Substring(verb.Length).Trim();
+        string verb = line.Split(' ')[0], rest = line.Substring(verb.Length).Trim(), name = rest;
         var frames = 1;
+        var found = true;
         switch (verb) {
             case "click":
-                if (!Player.Click(rest)) {
-                    Console.WriteLine($"no active object named '{rest}'");
-                    return;
-                }
+                found = Player.Click(name);
                 break;
             case "drag":
                 var words = rest.Split(' ');
-                var name = string.Join(' ', words[..^2]);
-                if (!Player.Drag(name, Number(words[^2]), Number(words[^1]))) {
-                    Console.WriteLine($"no active object named '{name}'");
-                    return;
-                }
+                name = string.Join(' ', words[..^2]);
+                found = Player.Drag(name, Number(words[^2]), Number(words[^1]));
                 break;
             case "key":
                 Player.Press(Enum.Parse<KeyCode>(rest));
@@ -61,6 +56,10 @@ public static class Program {
             default:
                 Console.WriteLine($"unknown command '{verb}': click NAME, drag NAME DX DY, key KEY, type TEXT, wait SECONDS, show");
                 return;
+        }
+        if (!found) {
+            Console.WriteLine($"no active object named '{name}'");
+            return;
         }
         for (var i = 0; i < frames && !Player.quit; i++) Player.Frame();
     }

@@ -203,10 +203,12 @@ namespace UnityEngine {
         }
 
         public static bool Drag(string name, float dx, float dy) {
-            Input.mouseX = dx;
-            Input.mouseY = dy;
             var target = GameObject.Find(name);
-            if (target) Send(target, "OnMouseDrag");
+            if (target) {
+                Input.mouseX = dx;
+                Input.mouseY = dy;
+                Send(target, "OnMouseDrag");
+            }
             return target;
         }
 
