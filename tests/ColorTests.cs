@@ -42,6 +42,9 @@ public class ColorTests : PlayTest {
         Type("click Button - ClockBase", "click Next", "click Confirm");
         Assert.NotNull(Find("Menu"));
         Assert.Equal(new[] { "[Clock] Silver", "[Calendar] Blue", "[Book] Brown" }, new[] { "ClockBase", "Calendar", "Book" }.Select(Material));
+
+        Type("click Menu", "click Color", "wait 0.02", "click Button - Book", "click Confirm");
+        Assert.Equal("[Book] Brown", Material("Book"));
     }
 
     [Fact]

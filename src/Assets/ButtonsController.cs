@@ -20,5 +20,6 @@ public class ButtonsController : MonoBehaviour {
             child.gameObject.SetActive(false);
         target.SetActive(true);
         object_name = self.name.Substring(9);
+        ChangeColorMainController.selected_texture = target.GetComponent<MeshRenderer>().materials[0];
     }
 }
